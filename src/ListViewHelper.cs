@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
+using SuperMap.RealEstate.Core;
 namespace SuperMap.RealEstate.ToolKits.OracleTransferBuilder
 {
     /// <summary>
