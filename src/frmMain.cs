@@ -370,16 +370,15 @@ namespace SuperMap.RealEstate.ToolKits.OracleTransferBuilder
                 "echo quit;>>temp.sql\r\n" +
                 "sqlplus %OracleConnectString% @temp.sql\r\n" +
                 "del temp.sql\r\n" +
-                "imp %OracleConnectString% file=datafile\\{1}.dmp rows=y fromuser=({1}) touser=({1}) destroy=y ignore=y commit=y log=datafile\\{1}_imp.log \r\n" +
+                "imp %OracleConnectString% file=datafile\\{1}.dmp rows=" + (this.checkBoxDataInlude.Checked ? "y" : "n") + " fromuser=({1}) touser=({1}) destroy=y ignore=y commit=y log=datafile\\{1}_imp.log \r\n" +
                 "goto menu_select";
 
             // Per-user backup section for the batch menu. {0} is the menu number and {1} the
-            // lower-cased user name. This exports with rows=y whatever the data checkbox says,
-            // unlike 40_备份数据库.bat.
+            // lower-cased user name. Like 40_备份数据库.bat, rows follows the data checkbox.
             string strTemplatePath41 = "\r\n\r\n:Event_BackupDataBase4{0}\r\n" +
                 "echo ----------------------------------------\r\n" +
                 "if not exist DataFile md DataFile\r\n" +
-                "exp %OracleConnectString% owner=({1}) rows=y file=datafile\\{1}.dmp log=datafile\\{1}_exp.log\r\n" +
+                "exp %OracleConnectString% owner=({1}) rows=" + (this.checkBoxDataInlude.Checked ? "y" : "n") + " file=datafile\\{1}.dmp log=datafile\\{1}_exp.log\r\n" +
                 "goto menu_select";
 
             string str2Restore_List = "";
