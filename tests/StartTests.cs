@@ -18,5 +18,15 @@ namespace SuperMap.RealEstate.ToolKits.OracleTransferBuilder.Tests
                 }
             }
         }
+
+        [Fact]
+        public void CloseClosesTheWindow()
+        {
+            frmMain form = Tool.Open();
+
+            Tool.Click(form, "buttonClose");
+
+            Assert.True(form.IsDisposed);
+        }
     }
 }

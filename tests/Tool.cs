@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Npgsql;
 using Xunit;
@@ -29,6 +32,41 @@ namespace SuperMap.RealEstate.ToolKits.OracleTransferBuilder.Tests
         internal static void Click(Form form, string name)
         {
             Find<Button>(form, name).PerformClick();
+        }
+
+        /// <summary>
+        /// Clicks a button while answering, in order, the dialogs that it opens; a dialog past the
+        /// answers is cancelled, so that no test waits on one. Returns how many dialogs were shown.
+        /// </summary>
+        internal static int Click(Form form, string name, params Func<Form, DialogResult>[] answers)
+        {
+            int shown = 0;
+            HashSet<Form> open = new HashSet<Form>();
+            using (Timer timer = new Timer())
+            {
+                timer.Interval = 100;
+                timer.Tick += delegate
+                {
+                    open.RemoveWhere(dialog => !dialog.Visible);
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(dialog => dialog != form && dialog.Visible && !open.Contains(dialog)).ToList())
+                    {
+                        open.Add(dialog);
+                        dialog.DialogResult = shown < answers.Length ? answers[shown](dialog) : DialogResult.Cancel;
+                        shown++;
+                    }
+                };
+                timer.Start();
+                Click(form, name);
+            }
+            return shown;
+        }
+
+        /// <summary>
+        /// The form's folder dialog, to answer it as a user picks a folder.
+        /// </summary>
+        internal static FolderBrowserDialog FolderDialog(frmMain form)
+        {
+            return (FolderBrowserDialog)typeof(frmMain).GetField("folderBrowserDialog1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
         }
 
         /// <summary>
