@@ -14,7 +14,16 @@ namespace SuperMap.RealEstate.Windows.Utility
         /// <param name="CommandLine"></param>
         public static void Run(string CommandLine)
         {
-            ProcessStartInfo startInfo = new ProcessStartInfo(Environment.GetEnvironmentVariable("ComSpec"), "/c " + CommandLine);
+            string arguments = "/c " + CommandLine;
+
+            // Mono splits the arguments as a Unix shell does, where a backslash escapes the next
+            // character; Windows hands them to the interpreter as they are.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                arguments = arguments.Replace("\\", "\\\\");
+            }
+
+            ProcessStartInfo startInfo = new ProcessStartInfo(Environment.GetEnvironmentVariable("ComSpec"), arguments);
             startInfo.UseShellExecute = false;
             startInfo.CreateNoWindow = true;
             Process.Start(startInfo);
