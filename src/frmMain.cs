@@ -125,7 +125,7 @@ namespace SuperMap.RealEstate.ToolKits.OracleTransferBuilder
             this.folderBrowserDialog1.SelectedPath = textBoxTableSpaceDir.Text;
             if (this.folderBrowserDialog1.ShowDialog() == DialogResult.OK)
             {
-                textBoxTableSpaceDir.Text = folderBrowserDialog1.SelectedPath;
+                textBoxTableSpaceDir.Text = folderBrowserDialog1.SelectedPath.EndsWith("\\") ? folderBrowserDialog1.SelectedPath : folderBrowserDialog1.SelectedPath + "\\";
             }
         }
 
@@ -139,7 +139,7 @@ namespace SuperMap.RealEstate.ToolKits.OracleTransferBuilder
             this.folderBrowserDialog1.SelectedPath = textBoxTableSpaceGroupDir.Text;
             if (this.folderBrowserDialog1.ShowDialog() == DialogResult.OK)
             {
-                textBoxTableSpaceGroupDir.Text = folderBrowserDialog1.SelectedPath;
+                textBoxTableSpaceGroupDir.Text = folderBrowserDialog1.SelectedPath.EndsWith("\\") ? folderBrowserDialog1.SelectedPath : folderBrowserDialog1.SelectedPath + "\\";
             }
             
         }
@@ -455,8 +455,8 @@ namespace SuperMap.RealEstate.ToolKits.OracleTransferBuilder
 
             writer.WriteLine("--创建物理表空间脚本");
             // {1} is the tablespace directory, joined straight onto the file name. The directory
-            // text therefore needs a trailing backslash, as the default value has. The whole line
-            // is lower-cased, path included.
+            // text therefore needs a trailing backslash, as the default value has and the 选择
+            // button adds. The whole line is lower-cased, path included.
             strTemplatePath = "create tablespace {0} datafile '{1}{0}.dbf' size 10m reuse autoextend on next 10m maxsize unlimited logging online;";
             foreach (ListViewItem list in this.listViewUserName.Items)
             {

@@ -131,11 +131,12 @@ namespace SuperMap.RealEstate.ToolKits.OracleTransferBuilder.Tests
         {
             using (frmMain form = Tool.Open())
             {
-                Tool.Click(form, "buttonTableSpace", dialog => { Tool.FolderDialog(form).SelectedPath = "/data/DataFile"; return DialogResult.OK; });
-                Tool.Click(form, "buttonTempSpace", dialog => { Tool.FolderDialog(form).SelectedPath = "/data/TempFile"; return DialogResult.OK; });
+                // The dialog's path has no trailing backslash, but for a drive's root.
+                Tool.Click(form, "buttonTableSpace", dialog => { Tool.FolderDialog(form).SelectedPath = "E:\\Oracle\\DataFile"; return DialogResult.OK; });
+                Tool.Click(form, "buttonTempSpace", dialog => { Tool.FolderDialog(form).SelectedPath = "F:\\"; return DialogResult.OK; });
 
-                Assert.Equal("/data/DataFile", Tool.Find<TextBox>(form, "textBoxTableSpaceDir").Text);
-                Assert.Equal("/data/TempFile", Tool.Find<TextBox>(form, "textBoxTableSpaceGroupDir").Text);
+                Assert.Equal("E:\\Oracle\\DataFile\\", Tool.Find<TextBox>(form, "textBoxTableSpaceDir").Text);
+                Assert.Equal("F:\\", Tool.Find<TextBox>(form, "textBoxTableSpaceGroupDir").Text);
             }
         }
     }
