@@ -472,6 +472,11 @@ namespace SuperMap.RealEstate.ToolKits.OracleTransferBuilder
 
             #region [CreateTablespaces_Temporary.sql]
 
+            // int.Parse throws on a blank or non-numeric count, before this file is opened. That
+            // happens after 10_创建数据库.sql and CreateTablespaces.sql have already been written,
+            // leaving a partial script set. A count of zero or less writes only the header.
+            int intTempSpaceGroupCount = int.Parse(this.textBoxTableSpaceGroupCount.Text);
+
             writer = new StreamWriter(OutputDirectory + "ScriptFile\\CreateTablespaces_Temporary.sql", false, Encoding.Default);
 
             writer.WriteLine("--创建临时表空间脚本");
@@ -479,11 +484,6 @@ namespace SuperMap.RealEstate.ToolKits.OracleTransferBuilder
             // yields realestate_tempspace01 through realestate_tempspace10, padded to two digits.
             // Counts from 100 upward print three digits unpadded.
             strTemplatePath = "create temporary tablespace RealEstate_TempSpace{0} tempfile '{1}RealEstate_TempSpace{0}.dbf' size 10m reuse autoextend on next 10m maxsize 500m tablespace group {2};";
-
-            // int.Parse throws on a blank or non-numeric count. That happens after 10_创建数据库.sql
-            // and CreateTablespaces.sql have already been written, leaving a partial script set. A
-            // count of zero or less writes only the header.
-            int intTempSpaceGroupCount = int.Parse(this.textBoxTableSpaceGroupCount.Text);
             string strTempSpaceNum = "";
             for (int i = 1; i <= intTempSpaceGroupCount; i++)
             {
