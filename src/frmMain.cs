@@ -510,57 +510,62 @@ namespace SuperMap.RealEstate.ToolKits.OracleTransferBuilder
             // here.
             string strRoleTemplatePath = "select 'GRANT ' || granted_role || ' to ' || grantee from dba_role_privs where Grantee='{0}'";
             string strSysTemplatePath = "select 'GRANT ' || privilege || ' to ' || grantee from dba_sys_privs where Grantee='{0}'";
-            foreach (ListViewItem list in this.listViewUserName.Items)
+            try
             {
-                if (list.Checked)
+                foreach (ListViewItem list in this.listViewUserName.Items)
                 {
-                    writer.WriteLine("------------------------------------------------");
-                    writer.WriteLine("--创建用户_" + list.Text.ToLowerInvariant());
-                    writer.WriteLine("------------------------------------------------");
-                    writer.WriteLine(string.Format(strTemplatePath, list.Text.ToLowerInvariant(), this.textBoxPassword.Text, this.textBoxTableSpaceGroupName.Text.ToLowerInvariant()));
-
-                    // Single quotes are doubled because the name is placed inside a SQL string
-                    // literal. The name is not lower-cased here, since DBA views store user names
-                    // as listed.
-                    string strGrantee = list.Text.Replace("'", "''");
-
-                    #region 角色权限
-
-                    using (DataSet dataSetReport = this._DataBaseHelper.ExecuteDataSet(string.Format(strRoleTemplatePath, strGrantee)))
+                    if (list.Checked)
                     {
-                        if (dataSetReport.Tables[0].Rows.Count > 0)
+                        writer.WriteLine("------------------------------------------------");
+                        writer.WriteLine("--创建用户_" + list.Text.ToLowerInvariant());
+                        writer.WriteLine("------------------------------------------------");
+                        writer.WriteLine(string.Format(strTemplatePath, list.Text.ToLowerInvariant(), this.textBoxPassword.Text, this.textBoxTableSpaceGroupName.Text.ToLowerInvariant()));
+
+                        // Single quotes are doubled because the name is placed inside a SQL string
+                        // literal. The name is not lower-cased here, since DBA views store user names
+                        // as listed.
+                        string strGrantee = list.Text.Replace("'", "''");
+
+                        #region 角色权限
+
+                        using (DataSet dataSetReport = this._DataBaseHelper.ExecuteDataSet(string.Format(strRoleTemplatePath, strGrantee)))
                         {
-                            writer.WriteLine("--授予角色权限");
+                            if (dataSetReport.Tables[0].Rows.Count > 0)
+                            {
+                                writer.WriteLine("--授予角色权限");
+                            }
+                            foreach (DataRow dr in dataSetReport.Tables[0].Rows)
+                            {
+                                writer.WriteLine(dr[0].ToString().ToLowerInvariant() + ";");
+                            }
                         }
-                        foreach (DataRow dr in dataSetReport.Tables[0].Rows)
+                        #endregion
+                        #region 系统权限
+
+                        using (DataSet dataSetReport = this._DataBaseHelper.ExecuteDataSet(string.Format(strSysTemplatePath, strGrantee)))
                         {
-                            writer.WriteLine(dr[0].ToString().ToLowerInvariant() + ";");
+                            if (dataSetReport.Tables[0].Rows.Count > 0)
+                            {
+                                writer.WriteLine("--授予系统权限");
+                            }
+
+                            foreach (DataRow dr in dataSetReport.Tables[0].Rows)
+                            {
+                                writer.WriteLine(dr[0].ToString().ToLowerInvariant() + ";");
+                            }
                         }
+
+                        #endregion
+
+                        writer.WriteLine("");
                     }
-                    #endregion
-                    #region 系统权限
-
-                    using (DataSet dataSetReport = this._DataBaseHelper.ExecuteDataSet(string.Format(strSysTemplatePath, strGrantee)))
-                    {
-                        if (dataSetReport.Tables[0].Rows.Count > 0)
-                        {
-                            writer.WriteLine("--授予系统权限");
-                        }
-
-                        foreach (DataRow dr in dataSetReport.Tables[0].Rows)
-                        {
-                            writer.WriteLine(dr[0].ToString().ToLowerInvariant() + ";");
-                        }
-                    }
-
-                    #endregion
-
-                    writer.WriteLine("");
                 }
             }
-
-            writer.Close();
-            writer.Dispose();
+            finally
+            {
+                writer.Close();
+                writer.Dispose();
+            }
 
             #endregion
         }
