@@ -381,12 +381,12 @@ namespace SuperMap.RealEstate.ToolKits.OracleTransferBuilder
                 "exp %OracleConnectString% owner=({1}) rows=" + (this.checkBoxDataInlude.Checked ? "y" : "n") + " file=datafile\\{1}.dmp log=datafile\\{1}_exp.log\r\n" +
                 "goto menu_select";
 
-            string str2Restore_List = "";
-            string str2Restore_List1 = "";
-            string str2Backup_List = "";
-            string str2Backup_List1 = "";
-            string str2Restore_List2 = "";
-            string str2Backup_List2 = "";
+            string strRestoreMenu = "";
+            string strBackupMenu = "";
+            string strBackupSelect = "";
+            string strRestoreEvent = "";
+            string strRestoreSelect = "";
+            string strBackupEvent = "";
             int i = 0;
 
             foreach (ListViewItem list in this.listViewUserName.Items)
@@ -409,17 +409,15 @@ namespace SuperMap.RealEstate.ToolKits.OracleTransferBuilder
                 {
                     if (list.Checked)
                     {
-                        // The first three lists fill the menu and goto slots {3}, {4} and {5}.
-                        // Their variable names do not match their slots, so the argument order on
-                        // the WriteLine call below is what places each one.
-                        str2Restore_List += string.Format("\r\necho    (2{0}):恢复用户_{1}", i.ToString(), list.Text.ToLowerInvariant());
-                        str2Restore_List1 += string.Format("\r\necho    (4{0}):备份用户_{1}", i.ToString(), list.Text.ToLowerInvariant());
-                        str2Restore_List2 += string.Format("\r\nif /i \"%select%\" == \"2{0}\" goto Event_RestoreDataBase2{0}", i.ToString());
-                        str2Backup_List += string.Format("\r\nif /i \"%select%\" == \"4{0}\" goto Event_BackupDataBase4{0}", i.ToString());
+                        // The menu lines fill slots {3} and {4}, the goto lines {5} and {6}.
+                        strRestoreMenu += string.Format("\r\necho    (2{0}):恢复用户_{1}", i.ToString(), list.Text.ToLowerInvariant());
+                        strBackupMenu += string.Format("\r\necho    (4{0}):备份用户_{1}", i.ToString(), list.Text.ToLowerInvariant());
+                        strRestoreSelect += string.Format("\r\nif /i \"%select%\" == \"2{0}\" goto Event_RestoreDataBase2{0}", i.ToString());
+                        strBackupSelect += string.Format("\r\nif /i \"%select%\" == \"4{0}\" goto Event_BackupDataBase4{0}", i.ToString());
                         // These lists fill slots {7} and {8}, the label bodies appended after the
                         // generic restore and backup sections.
-                        str2Backup_List1 += string.Format(strTemplatePath21, i.ToString(), list.Text.ToLowerInvariant());
-                        str2Backup_List2 += string.Format(strTemplatePath41, i.ToString(), list.Text.ToLowerInvariant());
+                        strRestoreEvent += string.Format(strTemplatePath21, i.ToString(), list.Text.ToLowerInvariant());
+                        strBackupEvent += string.Format(strTemplatePath41, i.ToString(), list.Text.ToLowerInvariant());
 
                         i += 1;
                     }
@@ -430,7 +428,7 @@ namespace SuperMap.RealEstate.ToolKits.OracleTransferBuilder
             // The first is the sqlplus/imp/exp connect string taken as typed and inserted unquoted
             // into every command. The literal text of the batch body must not contain other
             // braces, or string.Format will throw.
-            writer.WriteLine(string.Format(strTemplatePath, this.textBoxExpUserInfo.Text, this.textBoxTableSpaceDir.Text, this.textBoxTableSpaceGroupDir.Text, str2Restore_List, str2Restore_List1, str2Restore_List2, str2Backup_List, str2Backup_List1, str2Backup_List2));
+            writer.WriteLine(string.Format(strTemplatePath, this.textBoxExpUserInfo.Text, this.textBoxTableSpaceDir.Text, this.textBoxTableSpaceGroupDir.Text, strRestoreMenu, strBackupMenu, strRestoreSelect, strBackupSelect, strRestoreEvent, strBackupEvent));
             writer.Close();
         }
 
