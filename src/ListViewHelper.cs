@@ -137,15 +137,15 @@ namespace SuperMap.RealEstate.ToolKits.OracleTransferBuilder
                     SetItemWidth(listViewItem.Text, listView.Columns[0]);
                 }
                 //然后为其他列插入子项目
-                for (Int32 subItemswitch = 1; subItemswitch < listView.Columns.Count; subItemswitch++)
+                for (Int32 i = 1; i < listView.Columns.Count; i++)
                 {
                     //创建其他列的子项目,注意这里要从第二列开始
-                    listViewItem.SubItems.Add(dataRow[listView.Columns[subItemswitch].Text].ToString());
+                    listViewItem.SubItems.Add(dataRow[listView.Columns[i].Text].ToString());
                     //设置列宽和项目长度相同
                     if (FullItemValue)
                     {
                         // SubItems[0] is the item text itself, so index i lines up with column i.
-                        SetItemWidth(listViewItem.SubItems[subItemswitch].Text, listView.Columns[subItemswitch]);
+                        SetItemWidth(listViewItem.SubItems[i].Text, listView.Columns[i]);
                     }
                 }
 
@@ -162,13 +162,13 @@ namespace SuperMap.RealEstate.ToolKits.OracleTransferBuilder
         /// Widens a column to roughly 7 pixels per LengthEx unit and never shrinks it; "ABCDE" at
         /// length 5 asks for 35 pixels.
         /// </summary>
-        private static void SetItemWidth(string ItemText, ColumnHeader dataColumn)
+        private static void SetItemWidth(string ItemText, ColumnHeader columnHeader)
         {
             double FONT_WIDTH = 7;
-            double stringWidth = Convert.ToInt32(ItemText.LengthEx() * FONT_WIDTH);
-            if (stringWidth > dataColumn.Width)
+            int stringWidth = Convert.ToInt32(ItemText.LengthEx() * FONT_WIDTH);
+            if (stringWidth > columnHeader.Width)
             {
-                dataColumn.Width = (int)stringWidth;
+                columnHeader.Width = stringWidth;
             }
         }
 
